@@ -1,10 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 namespace Il2CppSystem.Diagnostics.Tracing;
 
 public sealed class NonEventAttribute : global::Il2CppSystem.Attribute
