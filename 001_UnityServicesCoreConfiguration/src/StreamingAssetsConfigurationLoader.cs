@@ -1,9 +1,7 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Injection;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 using Il2CppSystem.Runtime.CompilerServices;
 using Il2CppSystem.Threading.Tasks;
@@ -119,7 +117,7 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 			nint* args = null;
 			// The native method runs on the unboxed data inside this boxed struct, so state
 			// changes land in the same object this wrapper points to.
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
 			// A native exception reported through exc is rethrown here as a managed exception.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
@@ -132,7 +130,7 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 			*args = IL2CPP.Il2CppObjectBaseToPtr(stateMachine);
 			// The single argument slot holds the native pointer of the state machine, or zero when
 			// it is null.
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 	}
@@ -148,7 +146,7 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 		nint* args = null;
 		// Called on the object pointer itself; unlike the struct above, this is a reference type
 		// and needs no unboxing.
-		nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetConfigAsync_Public_Virtual_Final_New_Task_1_SerializableProjectConfiguration_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+		nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetConfigAsync_Public_Virtual_Final_New_Task_1_SerializableProjectConfiguration_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// A null native task comes back as null, not as a faulted task.
 		return (num == 0) ? null : Il2CppObjectPool.Get<Task<SerializableProjectConfiguration>>(num);
@@ -159,7 +157,7 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 	{
 		nint exc = default(nint);
 		nint* args = null;
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 

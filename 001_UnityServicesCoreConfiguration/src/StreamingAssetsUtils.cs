@@ -1,8 +1,6 @@
 using System;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Injection;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 using Il2CppSystem.Threading.Tasks;
 
@@ -18,7 +16,7 @@ public abstract class StreamingAssetsUtils : Il2CppSystem.Object
 		nint* args = stackalloc nint[1];
 		*args = IL2CPP.ManagedStringToIl2Cpp(path);
 		// The method is static, so IntPtr.Zero is passed as the instance.
-		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetFileTextFromStreamingAssetsAsync_Public_Static_Task_1_String_String_0, IntPtr.Zero, (void**)args, ref exc);
+		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetFileTextFromStreamingAssetsAsync_Public_Static_Task_1_String_String_0, IntPtr.Zero, (void**)args, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// Returns null when the native call yields no task; native exceptions were already
 		// rethrown on the line above.
