@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests;
 
-public unsafe class ConfigurationTests
+public unsafe class ConfigurationTests : NativeCalls
 {
     private const string Assembly = "Unity.Services.Core.Configuration.dll", Namespace = "Unity.Services.Core.Configuration";
     private static readonly IntPtr Loader = NativeRuntime.DefineClass(Assembly, Namespace, "StreamingAssetsConfigurationLoader");
@@ -17,13 +17,13 @@ public unsafe class ConfigurationTests
     private static readonly IntPtr Awaiter = NativeRuntime.DefineField(StateMachine, "<>u__1");
     private static readonly IntPtr Utils = NativeRuntime.DefineClass(Assembly, Namespace, "StreamingAssetsUtils");
 
-    private int called;
-    private IntPtr instance = -1, argument, returned;
-
     public ConfigurationTests()
     {
-        foreach (var (klass, token) in new[] { (Loader, 100663323), (Loader, 100663324), (StateMachine, 100663325), (StateMachine, 100663326), (Utils, 100663327) })
-            NativeRuntime.DefineMethod(klass, token, (self, args) => { (called, instance, argument) = (token, self, args == null ? 0 : args[0]); return returned; });
+        Declare(Loader, 100663323);
+        Declare(Loader, 100663324);
+        Declare(StateMachine, 100663325);
+        Declare(StateMachine, 100663326, 1);
+        Declare(Utils, 100663327, 1);
     }
 
     [Fact]
@@ -69,7 +69,7 @@ public unsafe class ConfigurationTests
 
         var other = new IAsyncStateMachine(NativeRuntime.Box(3));
         machine.SetStateMachine(other);
-        Assert.Equal((100663326, NativeRuntime.Unbox(machine.Pointer), other.Pointer), (called, instance, argument));
+        Assert.Equal((100663326, NativeRuntime.Unbox(machine.Pointer), other.Pointer), (called, instance, arguments[0]));
     }
 
     [Fact]

@@ -3,10 +3,7 @@ using System.Runtime.CompilerServices;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Common;
-using Il2CppInterop.Common.XrefScans;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Common.Attributes;
 namespace Sentry.Unity
 {
