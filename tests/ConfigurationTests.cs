@@ -1,21 +1,21 @@
 using System;
-using Host;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppSystem.Runtime.CompilerServices;
 using Unity.Services.Core.Configuration;
 using Xunit;
+using static Host.NativeRuntime;
 
 namespace Tests;
 
 public unsafe class ConfigurationTests : NativeCalls
 {
     private const string Assembly = "Unity.Services.Core.Configuration.dll", Namespace = "Unity.Services.Core.Configuration";
-    private static readonly IntPtr Loader = NativeRuntime.DefineClass(Assembly, Namespace, "StreamingAssetsConfigurationLoader");
-    private static readonly IntPtr StateMachine = NativeRuntime.DefineNestedClass(Loader, "<GetConfigAsync>d__0");
-    private static readonly IntPtr State = NativeRuntime.DefineField(StateMachine, "<>1__state");
-    private static readonly IntPtr Builder = NativeRuntime.DefineField(StateMachine, "<>t__builder");
-    private static readonly IntPtr Awaiter = NativeRuntime.DefineField(StateMachine, "<>u__1");
-    private static readonly IntPtr Utils = NativeRuntime.DefineClass(Assembly, Namespace, "StreamingAssetsUtils");
+    private static readonly IntPtr Loader = DefineClass(Assembly, Namespace, "StreamingAssetsConfigurationLoader");
+    private static readonly IntPtr StateMachine = DefineNestedClass(Loader, "<GetConfigAsync>d__0");
+    private static readonly IntPtr State = DefineField(StateMachine, "<>1__state");
+    private static readonly IntPtr Builder = DefineField(StateMachine, "<>t__builder");
+    private static readonly IntPtr Awaiter = DefineField(StateMachine, "<>u__1");
+    private static readonly IntPtr Utils = DefineClass(Assembly, Namespace, "StreamingAssetsUtils");
 
     public ConfigurationTests()
     {
@@ -33,7 +33,7 @@ public unsafe class ConfigurationTests : NativeCalls
         Assert.Equal(Loader, *(IntPtr*)loader.Pointer); // the object's header holds its class
         Assert.Equal((100663324, loader.Pointer), (called, instance));
 
-        returned = NativeRuntime.Box(1);
+        returned = Box(1);
         Assert.Equal(returned, loader.GetConfigAsync().Pointer);
         Assert.Equal((100663323, loader.Pointer), (called, instance));
         returned = IntPtr.Zero;
@@ -48,10 +48,10 @@ public unsafe class ConfigurationTests : NativeCalls
 
         var machine = new StreamingAssetsConfigurationLoader._GetConfigAsync_d__0();
         var seen = 0;
-        NativeRuntime.DefineMethod(StateMachine, 100663325, (self, args) =>
+        DefineMethod(StateMachine, 100663325, (self, args) =>
         {
             // The unboxed data starts after the header; field offsets count from the object's start.
-            var state = (int*)(self - NativeRuntime.HeaderSize + (nint)NativeRuntime.FieldOffset(State));
+            var state = (int*)(self - HeaderSize + (nint)FieldOffset(State));
             (seen, *state) = (*state, -2);
             return IntPtr.Zero;
         });
@@ -59,25 +59,25 @@ public unsafe class ConfigurationTests : NativeCalls
         machine.MoveNext();
         Assert.Equal((3, -2), (seen, machine.__1__state));
 
-        var builder = new AsyncTaskMethodBuilder<SerializableProjectConfiguration>(NativeRuntime.Box(1));
-        var awaiter = new TaskAwaiter<string>(NativeRuntime.Box(2));
+        var builder = new AsyncTaskMethodBuilder<SerializableProjectConfiguration>(Box(1));
+        var awaiter = new TaskAwaiter<string>(Box(2));
         (machine.__t__builder, machine.__u__1) = (builder, awaiter);
         Assert.Equal((builder.Pointer, awaiter.Pointer), (machine.__t__builder.Pointer, machine.__u__1.Pointer));
         (machine.__t__builder, machine.__u__1) = (null, null);
         Assert.Null(machine.__t__builder);
         Assert.Null(machine.__u__1);
 
-        var other = new IAsyncStateMachine(NativeRuntime.Box(3));
+        var other = new IAsyncStateMachine(Box(3));
         machine.SetStateMachine(other);
-        Assert.Equal((100663326, NativeRuntime.Unbox(machine.Pointer), other.Pointer), (called, instance, arguments[0]));
+        Assert.Equal((100663326, Unbox(machine.Pointer), other.Pointer), (called, instance, arguments[0]));
     }
 
     [Fact]
     public void FileTextHandsTheStaticNativeMethodThePathAndBackItsTask()
     {
         string path = null;
-        NativeRuntime.DefineMethod(Utils, 100663327, (self, args) => { (instance, path) = (self, NativeRuntime.StringText(args[0])); return returned; });
-        returned = NativeRuntime.Box(1);
+        DefineMethod(Utils, 100663327, (self, args) => { (instance, path) = (self, StringText(args[0])); return returned; });
+        returned = Box(1);
 
         var task = StreamingAssetsUtils.GetFileTextFromStreamingAssetsAsync("settings/services.json");
         Assert.Equal((IntPtr.Zero, "settings/services.json", returned), (instance, path, task.Pointer));
