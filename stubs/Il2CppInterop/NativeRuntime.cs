@@ -127,12 +127,12 @@ public static unsafe class NativeRuntime
         catch (Exception e)
         {
             exception = Allocate(HeaderSize + IntPtr.Size);
-            ((IntPtr*)exception)[1] = NewString(e.Message);
+            *(IntPtr*)Unbox(exception) = NewString(e.Message);
             return IntPtr.Zero;
         }
     }
 
-    public static string ExceptionMessage(IntPtr exception) => StringText(((IntPtr*)exception)[1]);
+    public static string ExceptionMessage(IntPtr exception) => StringText(*(IntPtr*)Unbox(exception));
 
     /// <summary>A native string: the header, the length, then the UTF-16 characters.</summary>
     public static IntPtr NewString(string text)
