@@ -1,5 +1,4 @@
 using System;
-using Host;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
 using Sentry;
