@@ -1,25 +1,22 @@
 using System;
-using System.Runtime.CompilerServices;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
 namespace Il2CppSystem.Diagnostics.Tracing;
 
-public sealed class NonEventAttribute : global::Il2CppSystem.Attribute
+public sealed class NonEventAttribute : Il2CppSystem.Attribute
 {
-    private static readonly System.IntPtr NativeMethodInfoPtr__ctor_Public_Void_0;
+    private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_0;
 
     /// <summary>
     /// The native object is allocated before its constructor runs, so this wrapper binds to it
     /// first and then invokes the constructor on it.
     /// </summary>
-    public unsafe NonEventAttribute() : this(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<NonEventAttribute>.NativeClassPtr))
+    public unsafe NonEventAttribute() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<NonEventAttribute>.NativeClassPtr))
     {
-        var ___error = default(System.IntPtr);
-        var __params = (void*)null;
-        var __result_pointer = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__params, out ___error);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out var exc);
         // A native exception from the constructor is rethrown here as a managed one.
-        Il2CppException.RaiseExceptionIfNecessary(___error);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     static NonEventAttribute()
@@ -35,7 +32,7 @@ public sealed class NonEventAttribute : global::Il2CppSystem.Attribute
     /// <summary>
     /// Wraps an existing native object without calling its constructor.
     /// </summary>
-    public NonEventAttribute(System.IntPtr pointer) : base(pointer)
+    public NonEventAttribute(IntPtr pointer) : base(pointer)
     {
     }
 }
