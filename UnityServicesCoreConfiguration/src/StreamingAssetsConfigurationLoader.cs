@@ -31,14 +31,14 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 				{
 					// Reads the state field directly at its native offset inside the object; the
 					// offset comes from the field handle resolved in the static constructor.
-					return *(int*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state));
+					return *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state));
 				}
 			}
 			set
 			{
 				unsafe
 				{
-					*(int*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state)) = value;
+					*(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state)) = value;
 				}
 			}
 		}
@@ -47,18 +47,18 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 		{
 			get
 			{
-				nint val = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___t__builder));
-				nint num = *(nint*)val;
+				nint fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___t__builder);
+				nint value = *(nint*)fieldAddress;
 				// A zero pointer maps to null; otherwise the pool returns a wrapper for the native
 				// object.
-				return (num == 0) ? null : Il2CppObjectPool.Get<AsyncTaskMethodBuilder<SerializableProjectConfiguration>>(num);
+				return (value == 0) ? null : Il2CppObjectPool.Get<AsyncTaskMethodBuilder<SerializableProjectConfiguration>>(value);
 			}
 			set
 			{
-				nint intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// Reference fields are written through the write-barrier stub so the native
 				// garbage collector sees the new reference.
-				IL2CPP.FieldWriteWbarrierStub(intPtr, intPtr + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___t__builder), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.FieldWriteWbarrierStub(objectPtr, objectPtr + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___t__builder), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -66,14 +66,14 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 		{
 			get
 			{
-				nint val = (nint)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___u__1));
-				nint num = *(nint*)val;
-				return (num == 0) ? null : Il2CppObjectPool.Get<TaskAwaiter<string>>(num);
+				nint fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___u__1);
+				nint value = *(nint*)fieldAddress;
+				return (value == 0) ? null : Il2CppObjectPool.Get<TaskAwaiter<string>>(value);
 			}
 			set
 			{
-				nint intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.FieldWriteWbarrierStub(intPtr, intPtr + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___u__1), IL2CPP.Il2CppObjectBaseToPtr(value));
+				nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.FieldWriteWbarrierStub(objectPtr, objectPtr + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___u__1), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -113,11 +113,9 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 		{
 			// Throws on a null native pointer before anything is invoked.
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint exc = default(nint);
-			nint* args = null;
 			// The native method runs on the unboxed data inside this boxed struct, so state
 			// changes land in the same object this wrapper points to.
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)null, out var exc);
 			// A native exception reported through exc is rethrown here as a managed exception.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
@@ -125,12 +123,11 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 		public unsafe void SetStateMachine(IAsyncStateMachine stateMachine)
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint exc = default(nint);
 			nint* args = stackalloc nint[1];
 			*args = IL2CPP.Il2CppObjectBaseToPtr(stateMachine);
 			// The single argument slot holds the native pointer of the state machine, or zero when
 			// it is null.
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out var exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 	}
@@ -142,22 +139,18 @@ public class StreamingAssetsConfigurationLoader : Il2CppSystem.Object
 	public virtual unsafe Task<SerializableProjectConfiguration> GetConfigAsync()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		nint exc = default(nint);
-		nint* args = null;
 		// Called on the object pointer itself; unlike the struct above, this is a reference type
 		// and needs no unboxing.
-		nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetConfigAsync_Public_Virtual_Final_New_Task_1_SerializableProjectConfiguration_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
+		nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetConfigAsync_Public_Virtual_Final_New_Task_1_SerializableProjectConfiguration_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// A null native task comes back as null, not as a faulted task.
-		return (num == 0) ? null : Il2CppObjectPool.Get<Task<SerializableProjectConfiguration>>(num);
+		return (result == 0) ? null : Il2CppObjectPool.Get<Task<SerializableProjectConfiguration>>(result);
 	}
 
 	public unsafe StreamingAssetsConfigurationLoader()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<StreamingAssetsConfigurationLoader>.NativeClassPtr))
 	{
-		nint exc = default(nint);
-		nint* args = null;
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 

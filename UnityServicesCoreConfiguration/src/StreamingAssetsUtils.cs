@@ -12,15 +12,14 @@ public abstract class StreamingAssetsUtils : Il2CppSystem.Object
 
 	public static unsafe Task<string> GetFileTextFromStreamingAssetsAsync(string path)
 	{
-		nint exc = default(nint);
 		nint* args = stackalloc nint[1];
 		*args = IL2CPP.ManagedStringToIl2Cpp(path);
 		// The method is static, so IntPtr.Zero is passed as the instance.
-		nint num2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetFileTextFromStreamingAssetsAsync_Public_Static_Task_1_String_String_0, IntPtr.Zero, (void**)args, out exc);
+		nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetFileTextFromStreamingAssetsAsync_Public_Static_Task_1_String_String_0, IntPtr.Zero, (void**)args, out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// Returns null when the native call yields no task; native exceptions were already
 		// rethrown on the line above.
-		return (num2 == 0) ? null : Il2CppObjectPool.Get<Task<string>>(num2);
+		return (result == 0) ? null : Il2CppObjectPool.Get<Task<string>>(result);
 	}
 
 	static StreamingAssetsUtils()
