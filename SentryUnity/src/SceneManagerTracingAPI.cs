@@ -24,7 +24,7 @@ namespace Sentry.Unity
             
             void** __args = stackalloc void*[1];
             __args[0] = ptr.ToPointer();
-            IntPtr __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_IDiagnosticLogger_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), __args, out exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_IDiagnosticLogger_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), __args, out exc);
             // Any exception thrown by the native constructor is rethrown here on the managed side.
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
@@ -45,11 +45,11 @@ namespace Sentry.Unity
                 // The field offset comes from the IL2CPP runtime, not from this class's managed
                 // layout; reading at that offset from the native object is the only way to reach
                 // the field.
-                var objPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__logger));
-                IntPtr obj;
+                var fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__logger);
+                IntPtr obj = *(IntPtr*)fieldAddress;
                 // A zero native pointer maps to null; otherwise the object pool returns a wrapper
                 // for that native object.
-                return !IntPtr.Zero.Equals(obj = *(IntPtr*) (objPtr)) ? Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Sentry.Extensibility.IDiagnosticLogger>(obj) : null;
+                return obj == IntPtr.Zero ? null : Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Sentry.Extensibility.IDiagnosticLogger>(obj);
             }
             set
             {
@@ -59,7 +59,7 @@ namespace Sentry.Unity
                 // Writes go through the write-barrier stub so the IL2CPP garbage collector sees
                 // the new reference; a plain pointer store could leave the stored object unseen by
                 // the collector.
-                IL2CPP.FieldWriteWbarrierStub(objPtr, (IntPtr) ((byte*) objPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__logger)), valuePtr);
+                IL2CPP.FieldWriteWbarrierStub(objPtr, objPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__logger), valuePtr);
             }
         }
         
@@ -98,7 +98,7 @@ namespace Sentry.Unity
                 
                 // The native constructor takes no arguments, so null is passed as the argument
                 // array.
-                IntPtr __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
             }
             /// <summary>
@@ -116,7 +116,7 @@ namespace Sentry.Unity
                 
                 void** __args = stackalloc void*[1];
                 __args[0] = ptr.ToPointer();
-                IntPtr __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__LoadSceneAsyncByNameOrIndex_b__0_Internal_Void_Scope_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), __args, out exc);
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__LoadSceneAsyncByNameOrIndex_b__0_Internal_Void_Scope_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), __args, out exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
             }
             /// <summary>
@@ -131,7 +131,7 @@ namespace Sentry.Unity
                 
                 void** __args = stackalloc void*[1];
                 __args[0] = ptr.ToPointer();
-                IntPtr __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__LoadSceneAsyncByNameOrIndex_b__1_Internal_Void_AsyncOperation_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), __args, out exc);
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__LoadSceneAsyncByNameOrIndex_b__1_Internal_Void_AsyncOperation_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), __args, out exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
             }
             
@@ -141,15 +141,15 @@ namespace Sentry.Unity
             {
                 get
                 {
-                    var objPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_transaction));
-                    IntPtr obj;
-                    return !IntPtr.Zero.Equals(obj = *(IntPtr*) (objPtr)) ? Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Sentry.ITransaction>(obj) : null;
+                    var fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_transaction);
+                    IntPtr obj = *(IntPtr*)fieldAddress;
+                    return obj == IntPtr.Zero ? null : Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Sentry.ITransaction>(obj);
                 }
                 set
                 {
                     var objPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                     var valuePtr = IL2CPP.Il2CppObjectBaseToPtr(value);
-                    IL2CPP.FieldWriteWbarrierStub(objPtr, (IntPtr) ((byte*) objPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_transaction)), valuePtr);
+                    IL2CPP.FieldWriteWbarrierStub(objPtr, objPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_transaction), valuePtr);
                 }
             }
             
@@ -159,15 +159,15 @@ namespace Sentry.Unity
             {
                 get
                 {
-                    var objPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___4__this));
-                    IntPtr obj;
-                    return !IntPtr.Zero.Equals(obj = *(IntPtr*) (objPtr)) ? Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Sentry.Unity.SceneManagerTracingAPI>(obj) : null;
+                    var fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___4__this);
+                    IntPtr obj = *(IntPtr*)fieldAddress;
+                    return obj == IntPtr.Zero ? null : Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Sentry.Unity.SceneManagerTracingAPI>(obj);
                 }
                 set
                 {
                     var objPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                     var valuePtr = IL2CPP.Il2CppObjectBaseToPtr(value);
-                    IL2CPP.FieldWriteWbarrierStub(objPtr, (IntPtr) ((byte*) objPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___4__this)), valuePtr);
+                    IL2CPP.FieldWriteWbarrierStub(objPtr, objPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___4__this), valuePtr);
                 }
             }
             
@@ -177,17 +177,17 @@ namespace Sentry.Unity
             {
                 get
                 {
-                    var objPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneName));
+                    var fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneName);
                     // Converts the native string to a managed copy on each read; later changes to
                     // the returned string do not reach the native field.
-                    return IL2CPP.Il2CppStringToManaged(*(IntPtr*) (objPtr));
+                    return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldAddress);
                 }
                 set
                 {
                     var objPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                     // The managed string is copied into a new native string before it is stored,
                     // so each set allocates.
-                    IL2CPP.FieldWriteWbarrierStub(objPtr, (IntPtr) ((byte*) objPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneName)), IL2CPP.ManagedStringToIl2Cpp(value));
+                    IL2CPP.FieldWriteWbarrierStub(objPtr, objPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneName), IL2CPP.ManagedStringToIl2Cpp(value));
                 }
             }
             
@@ -197,15 +197,15 @@ namespace Sentry.Unity
             {
                 get
                 {
-                    var objPtr = (IntPtr) ((byte*) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_span));
-                    IntPtr obj;
-                    return !IntPtr.Zero.Equals(obj = *(IntPtr*) (objPtr)) ? Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Sentry.ISpan>(obj) : null;
+                    var fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_span);
+                    IntPtr obj = *(IntPtr*)fieldAddress;
+                    return obj == IntPtr.Zero ? null : Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Sentry.ISpan>(obj);
                 }
                 set
                 {
                     var objPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                     var valuePtr = IL2CPP.Il2CppObjectBaseToPtr(value);
-                    IL2CPP.FieldWriteWbarrierStub(objPtr, (IntPtr) ((byte*) objPtr + (int) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_span)), valuePtr);
+                    IL2CPP.FieldWriteWbarrierStub(objPtr, objPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_span), valuePtr);
                 }
             }
             
