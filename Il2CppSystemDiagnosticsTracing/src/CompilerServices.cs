@@ -1,32 +1,32 @@
 using System;
 namespace Il2CppSystem.Runtime.CompilerServices;
 
-public sealed class AsyncTaskMethodBuilder<TResult> : global::Il2CppSystem.ValueType
+public sealed class AsyncTaskMethodBuilder<TResult> : Il2CppSystem.ValueType
 {
     /// <summary>
     /// Wraps an existing native object without calling its constructor.
     /// </summary>
-    public AsyncTaskMethodBuilder(System.IntPtr pointer) : base(pointer)
+    public AsyncTaskMethodBuilder(IntPtr pointer) : base(pointer)
     {
     }
 }
 
-public sealed class TaskAwaiter<TResult> : global::Il2CppSystem.ValueType
+public sealed class TaskAwaiter<TResult> : Il2CppSystem.ValueType
 {
     /// <summary>
     /// Wraps an existing native object without calling its constructor.
     /// </summary>
-    public TaskAwaiter(System.IntPtr pointer) : base(pointer)
+    public TaskAwaiter(IntPtr pointer) : base(pointer)
     {
     }
 }
 
-public class IAsyncStateMachine : global::Il2CppSystem.Object
+public class IAsyncStateMachine : Il2CppSystem.Object
 {
     /// <summary>
     /// Wraps an existing native object without calling its constructor.
     /// </summary>
-    public IAsyncStateMachine(System.IntPtr pointer) : base(pointer)
+    public IAsyncStateMachine(IntPtr pointer) : base(pointer)
     {
     }
 }

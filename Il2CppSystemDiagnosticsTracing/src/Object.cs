@@ -7,27 +7,27 @@ public class Object : Il2CppObjectBase
     /// <summary>
     /// Wraps an existing native object without calling its constructor.
     /// </summary>
-    public Object(System.IntPtr pointer) : base(pointer)
+    public Object(IntPtr pointer) : base(pointer)
     {
     }
 }
 
-public class ValueType : global::Il2CppSystem.Object
+public class ValueType : Il2CppSystem.Object
 {
     /// <summary>
     /// Wraps an existing native object without calling its constructor.
     /// </summary>
-    public ValueType(System.IntPtr pointer) : base(pointer)
+    public ValueType(IntPtr pointer) : base(pointer)
     {
     }
 }
 
-public class Attribute : global::Il2CppSystem.Object
+public class Attribute : Il2CppSystem.Object
 {
     /// <summary>
     /// Wraps an existing native object without calling its constructor.
     /// </summary>
-    public Attribute(System.IntPtr pointer) : base(pointer)
+    public Attribute(IntPtr pointer) : base(pointer)
     {
     }
 }
